@@ -1,0 +1,36 @@
+using static Scorch.Bindings.ModuleException;
+
+namespace Scorch.Bindings;
+
+/// <summary>ConstantPad3d</summary>
+public sealed class ConstantPad3d : IDisposable
+{
+    /// <summary>
+    /// Zero means no native module is held. Dispose resets it to zero after freeing.
+    /// </summary>
+    private nint _handle;
+    private ConstantPad3d(nint handle) => _handle = handle;
+
+    /// <summary>create constantpad3d</summary>
+    public static ConstantPad3d Create(long[] padding, double value)
+    {
+        // The padding array is sent with its length, so a null array throws before the native
+        // call. The native side receives however many entries the array holds.
+        ThrowIfError(NativeMethods.ConstantPad3d_create(padding, padding.Length, value, out var h));
+        return new ConstantPad3d(h);
+    }
+
+    /// <summary>forward constantpad3d</summary>
+    public nint Forward(nint input)
+    {
+        ThrowIfError(NativeMethods.ConstantPad3d_forward(_handle, input, out var r));
+        return r;
+    }
+
+
+    /// <summary>
+    /// The handle is zeroed after ModuleFree, so repeated Dispose calls do nothing.
+    /// </summary>
+    public void Dispose()
+    { if (_handle == 0) return; NativeMethods.ModuleFree(_handle); _handle = 0; }
+}
