@@ -9,7 +9,7 @@ namespace Scorch.Bindings
         /// the status to ScorchException.ThrowIfError, and only then returns the out handles. On
         /// failure the exception leaves the method before any handle reaches the caller.
         /// </summary>
-        public static System.IntPtr _sparse_log_softmax_int(System.IntPtr self, long dim, Scorch.ScalarType? dtype)
+        public static System.IntPtr _sparse_log_softmax_int(System.IntPtr self, long dim, ScalarType? dtype)
         {
             // The native side has no nullable type, so an optional dtype is split into a value and
             // a HasValue flag. When dtype is null, GetValueOrDefault sends the enum's default, and
@@ -69,7 +69,7 @@ namespace Scorch.Bindings
             return (grad_self, grad_other);
         }
 
-        public static System.IntPtr _sparse_semi_structured_addmm(System.IntPtr input, System.IntPtr mat1, System.IntPtr mat1_meta, System.IntPtr mat2, Scorch.ScorchScalar alpha, Scorch.ScorchScalar beta, Scorch.ScalarType? out_dtype)
+        public static System.IntPtr _sparse_semi_structured_addmm(System.IntPtr input, System.IntPtr mat1, System.IntPtr mat1_meta, System.IntPtr mat2, ScorchScalar alpha, ScorchScalar beta, ScalarType? out_dtype)
         {
             // out_dtype is optional and sent as a value plus HasValue flag after alpha and beta.
             // alpha and beta are passed as ScorchScalar values.
@@ -93,7 +93,7 @@ namespace Scorch.Bindings
             return result;
         }
 
-        public static System.IntPtr _sparse_semi_structured_linear(System.IntPtr input, System.IntPtr weight, System.IntPtr meta, System.IntPtr bias, string activation, Scorch.ScalarType? out_dtype)
+        public static System.IntPtr _sparse_semi_structured_linear(System.IntPtr input, System.IntPtr weight, System.IntPtr meta, System.IntPtr bias, string activation, ScalarType? out_dtype)
         {
             // bias and activation are forwarded unchanged. Only out_dtype is split into a value
             // and flag.
@@ -101,7 +101,7 @@ namespace Scorch.Bindings
             return result;
         }
 
-        public static System.IntPtr _sparse_semi_structured_mm(System.IntPtr mat1, System.IntPtr mat1_meta, System.IntPtr mat2, Scorch.ScalarType? out_dtype)
+        public static System.IntPtr _sparse_semi_structured_mm(System.IntPtr mat1, System.IntPtr mat1_meta, System.IntPtr mat2, ScalarType? out_dtype)
         {
             ScorchException.ThrowIfError(NativeMethods._sparse_semi_structured_mm(mat1, mat1_meta, mat2, out_dtype.GetValueOrDefault(), out_dtype.HasValue, out var result));
             return result;
@@ -127,7 +127,7 @@ namespace Scorch.Bindings
             return result;
         }
 
-        public static System.IntPtr _sparse_softmax_int(System.IntPtr self, long dim, Scorch.ScalarType? dtype)
+        public static System.IntPtr _sparse_softmax_int(System.IntPtr self, long dim, ScalarType? dtype)
         {
             // dtype is split into a value and flag in the same way as in the log-softmax overload.
             ScorchException.ThrowIfError(NativeMethods._sparse_softmax_int(self, dim, dtype.GetValueOrDefault(), dtype.HasValue, out var result));
@@ -164,13 +164,13 @@ namespace Scorch.Bindings
             return result;
         }
 
-        public static System.IntPtr _sparse_sum_dim_dtype(System.IntPtr self, long[] dim, Scorch.ScalarType dtype)
+        public static System.IntPtr _sparse_sum_dim_dtype(System.IntPtr self, long[] dim, ScalarType dtype)
         {
             ScorchException.ThrowIfError(NativeMethods._sparse_sum_dim_dtype(self, dim, dim.Length, dtype, out var result));
             return result;
         }
 
-        public static System.IntPtr _sparse_sum_dtype(System.IntPtr self, Scorch.ScalarType dtype)
+        public static System.IntPtr _sparse_sum_dtype(System.IntPtr self, ScalarType dtype)
         {
             ScorchException.ThrowIfError(NativeMethods._sparse_sum_dtype(self, dtype, out var result));
             return result;
@@ -182,7 +182,7 @@ namespace Scorch.Bindings
             return result;
         }
 
-        public static System.IntPtr _spdiags(System.IntPtr diagonals, System.IntPtr offsets, long[] shape, Scorch.Layout? layout)
+        public static System.IntPtr _spdiags(System.IntPtr diagonals, System.IntPtr offsets, long[] shape, Layout? layout)
         {
             // shape must be non-null. layout is optional and is split into a value and flag.
             ScorchException.ThrowIfError(NativeMethods._spdiags(diagonals, offsets, shape, shape.Length, layout.GetValueOrDefault(), layout.HasValue, out var result));
@@ -311,7 +311,7 @@ namespace Scorch.Bindings
             return result;
         }
 
-        public static System.IntPtr _test_serialization_subcmul(System.IntPtr self, System.IntPtr other, Scorch.ScorchScalar alpha)
+        public static System.IntPtr _test_serialization_subcmul(System.IntPtr self, System.IntPtr other, ScorchScalar alpha)
         {
             ScorchException.ThrowIfError(NativeMethods._test_serialization_subcmul(self, other, alpha, out var result));
             return result;
@@ -407,7 +407,7 @@ namespace Scorch.Bindings
         /// non_blocking between pin_memory and memory_format. Any reordering of parameters must be
         /// mirrored in the native declaration, because every pair is positional.
         /// </summary>
-        public static System.IntPtr _to_copy(System.IntPtr self, Scorch.ScalarType? dtype, Scorch.Layout? layout, Scorch.ScorchDevice? device, bool? pin_memory, bool non_blocking, Scorch.MemoryFormat? memory_format)
+        public static System.IntPtr _to_copy(System.IntPtr self, ScalarType? dtype, Layout? layout, ScorchDevice? device, bool? pin_memory, bool non_blocking, MemoryFormat? memory_format)
         {
             // pin_memory is a nullable bool, so a false value and an absent value differ only by
             // the HasValue flag sent after it.
@@ -432,7 +432,7 @@ namespace Scorch.Bindings
         /// masked_grad is a nullable bool. Null is sent as false with a false flag, which is
         /// distinct from an explicit false.
         /// </summary>
-        public static System.IntPtr _to_dense(System.IntPtr self, Scorch.ScalarType? dtype, bool? masked_grad)
+        public static System.IntPtr _to_dense(System.IntPtr self, ScalarType? dtype, bool? masked_grad)
         {
             ScorchException.ThrowIfError(NativeMethods._to_dense(self, dtype.GetValueOrDefault(), dtype.HasValue, masked_grad.GetValueOrDefault(), masked_grad.HasValue, out var result));
             return result;
@@ -442,7 +442,7 @@ namespace Scorch.Bindings
         /// blocksize is optional here and is sent with length 0 when null. The BSR and BSC
         /// conversions below read its Length unguarded, so they need a non-null array.
         /// </summary>
-        public static System.IntPtr _to_sparse(System.IntPtr self, Scorch.Layout? layout, long[] blocksize, long? dense_dim)
+        public static System.IntPtr _to_sparse(System.IntPtr self, Layout? layout, long[] blocksize, long? dense_dim)
         {
             // Three optionals are flattened, each as a value followed by its HasValue flag:
             // layout, then blocksize as an array and length, then dense_dim. The order must match
@@ -584,7 +584,7 @@ namespace Scorch.Bindings
         /// <summary>
         /// fill is passed as a ScorchScalar after indices and its length.
         /// </summary>
-        public static System.IntPtr _unsafe_masked_index(System.IntPtr self, System.IntPtr mask, System.IntPtr[] indices, Scorch.ScorchScalar fill)
+        public static System.IntPtr _unsafe_masked_index(System.IntPtr self, System.IntPtr mask, System.IntPtr[] indices, ScorchScalar fill)
         {
             ScorchException.ThrowIfError(NativeMethods._unsafe_masked_index(self, mask, indices, indices.Length, fill, out var result));
             return result;

@@ -6,7 +6,7 @@ namespace Scorch.Bindings;
 /// ScorchException.ThrowIfError, and only then return the handles it wrote. If the status is an
 /// error, the exception is thrown before any out handle reaches the caller.
 /// </summary>
-public static class Operators {
+public static partial class Operators {
     /// <summary>
     /// Creates a new tensor from start and end tensors with the given number of steps. A null
     /// dtype, layout, device or pin_memory is passed as "not given" rather than as a value.

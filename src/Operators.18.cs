@@ -5,7 +5,7 @@ namespace Scorch.Bindings;
 /// ScorchException.ThrowIfError, and only then returns the native out values. Those values are
 /// never read before the status check, so callers see no half-filled result.
 /// </summary>
-public static class Operators
+public static partial class Operators
 {
     /// <summary>
     /// Returns one handle per slice. ReadHandles builds the managed array from the native pointer

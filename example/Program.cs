@@ -1,0 +1,29 @@
+// The one short example of Scorch.Bindings: every value it prints is computed by libtorch.
+using Scorch.Bindings;
+
+static ScorchScalar Long(long v) => new() { Tag = (sbyte)ScalarType.Long, I = v };
+static string Show(ScorchScalar s) => s.Tag == (sbyte)ScalarType.Long ? s.I.ToString() : s.D.ToString();
+
+var x = Operators.arange(Long(6), ScalarType.Float, null, null, null);
+var m = Operators.reshape(x, [2, 3]);
+var doubled = Operators.mul_Scalar(m, Long(2));
+var rows = Operators.sum_dim_IntList(doubled, [1], false, null);
+var total = Operators.sum(doubled, null);
+for (long i = 0; i < 2; i++)
+{
+    var row = Operators.select_int(rows, 0, i);
+    Console.WriteLine($"row {i} of 2 * arange(6).reshape(2, 3) sums to {Show(Operators.item(row))}");
+    ScorchRuntime.FreeTensor(row);
+}
+Console.WriteLine($"all of it sums to {Show(Operators.item(total))}");
+
+try
+{
+    Operators.mm(m, m);
+}
+catch (ScorchException e)
+{
+    Console.WriteLine($"mm of a 2x3 by a 2x3 fails with {e.Status}: {e.Message}");
+}
+
+foreach (var t in new[] { x, m, doubled, rows, total }) ScorchRuntime.FreeTensor(t);
