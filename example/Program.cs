@@ -2,7 +2,7 @@
 using Scorch.Bindings;
 
 static ScorchScalar Long(long v) => new() { Tag = (sbyte)ScalarType.Long, I = v };
-static string Show(ScorchScalar s) => s.Tag == (sbyte)ScalarType.Long ? s.I.ToString() : s.D.ToString();
+static string Show(ScorchScalar s) => s.Tag == (sbyte)ScalarType.Long ? s.I.ToString() : s.D.ToString("G6");
 
 var x = Operators.arange(Long(6), ScalarType.Float, null, null, null);
 var m = Operators.reshape(x, [2, 3]);
@@ -26,4 +26,14 @@ catch (ScorchException e)
     Console.WriteLine($"mm of a 2x3 by a 2x3 fails with {e.Status}: {e.Message}");
 }
 
-foreach (var t in new[] { x, m, doubled, rows, total }) ScorchRuntime.FreeTensor(t);
+// One SGD step on loss sum(w * w) from w = 1: the gradient is 2, so w becomes 1 - 0.1 * 2.
+var w = Operators.requires_grad_(Operators.ones([1], ScalarType.Float, null, null, null), true);
+var loss = Operators.sum(Operators.mul_Tensor(w, w), null);
+Operators._backward(loss, [], 0, null, false);
+using (var sgd = SGD.Create([w], 0.1, 0, 0, 0, false))
+{
+    sgd.Step();
+}
+Console.WriteLine($"one SGD step (lr 0.1) on sum(w * w) moves w from 1 to {Show(Operators.item(w))}");
+
+foreach (var t in new[] { x, m, doubled, rows, total, w, loss }) ScorchRuntime.FreeTensor(t);
