@@ -26,6 +26,15 @@ catch (ScorchException e)
     Console.WriteLine($"mm of a 2x3 by a 2x3 fails with {e.Status}: {e.Message}");
 }
 
+// A Linear module (3 inputs, 1 output, random weights) over the rows of the 2x3 tensor.
+using (var linear = Linear.Create(3, 1, true))
+{
+    var y = linear.Forward(m);
+    Console.WriteLine($"Linear(3, 1) maps it to a {Operators.size_int(y, 0)}x{Operators.size_int(y, 1)} tensor: "
+        + $"{Show(Operators.item(Operators.select_int(y, 0, 0)))}, {Show(Operators.item(Operators.select_int(y, 0, 1)))}");
+    ScorchRuntime.FreeTensor(y);
+}
+
 // One SGD step on loss sum(w * w) from w = 1: the gradient is 2, so w becomes 1 - 0.1 * 2.
 var w = Operators.requires_grad_(Operators.ones([1], ScalarType.Float, null, null, null), true);
 var loss = Operators.sum(Operators.mul_Tensor(w, w), null);
