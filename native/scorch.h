@@ -206,13 +206,25 @@ template <class R, class... P, class Outs, class... W> void run(R (*f)(P...), Ou
 
 }  // namespace scorch
 
-// One operator entry point: OP(name, (C parameters), (out pointers), C# arguments...).
-// The C name is set apart from the C++ one, so that names such as cos stay free for libm's.
-#define OP(name, params, outs, ...)                                                    \
+// One operator entry point: OP(name, (C parameters), (out pointers), C# arguments...) calls
+// at::_ops::name::call, STUB(...) the stand-in stub::name. The C name is set apart from the C++ one,
+// so that names such as cos stay free for libm's.
+#define SCORCH_ENTRY(fn, name, params, outs, ...)                                      \
   SCORCH_API int op_##name params __asm__(#name);                                      \
   int op_##name params {                                                               \
     return scorch::guard(0, [&] {                                                      \
       using namespace scorch;                                                          \
-      run(&at::_ops::name::call, std::make_tuple outs, ##__VA_ARGS__);     \
+      run(fn, std::make_tuple outs, ##__VA_ARGS__);                                    \
+    });                                                                                \
+  }
+#define OP(name, ...) SCORCH_ENTRY(&at::_ops::name::call, name, __VA_ARGS__)
+#define STUB(name, ...) SCORCH_ENTRY(&stub::name, name, __VA_ARGS__)
+// An operator whose kernel needs a backend that this CPU engine has not.
+#define REFUSE(name, params, backend)                                                  \
+  SCORCH_API int op_##name params __asm__(#name);                                      \
+  int op_##name params {                                                               \
+    return scorch::guard(0, [] {                                                       \
+      TORCH_CHECK(false, "Could not run 'aten::" #name "' with arguments from the 'CPU' backend: it needs ", \
+                  backend, ", which this CPU build of libtorch 1.13 has not");         \
     });                                                                                \
   }

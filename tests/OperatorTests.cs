@@ -138,6 +138,18 @@ public class OperatorTests
     }
 
     [Fact]
+    public void ForeachAndFusedKernels()
+    {
+        var doubled = Operators._foreach_mul_Scalar([Tensor([1, 2]), Tensor([3])], L(2));
+        Near([2, 4], Values(doubled[0]));
+        Near([6], Values(doubled[1]));
+        // One Adam step from w = 1 with gradient 2 moves w by lr.
+        var w = Tensor([1]);
+        Operators._fused_adam_([w], [Tensor([2])], [Tensor([0])], [Tensor([0])], [], [Tensor([1])], 0.1, 0.9, 0.999, 0, 1e-8, false, false, 0, 0);
+        Near([0.9], Values(w));
+    }
+
+    [Fact]
     public void ErrorsCarryStatusAndMessage()
     {
         var a = Tensor([1, 2, 3, 4, 5, 6], 2, 3);
@@ -147,5 +159,9 @@ public class OperatorTests
         Assert.Equal(ScorchStatus.InvalidHandle, Assert.Throws<ScorchException>(() => Operators.neg(0)).Status);
         e = Assert.Throws<ScorchException>(() => Operators.zeros([2], ScalarType.UInt16, null, null, null));
         Assert.Contains("not known to libtorch 1.13", e.Message);
+        // A kernel for a device this engine has not: libtorch's own refusal.
+        e = Assert.Throws<ScorchException>(() => Operators.cudnn_convolution(a, a, [0], [1], [1], 1, false, false, false));
+        Assert.Equal(ScorchStatus.TorchError, e.Status);
+        Assert.Contains("Could not run 'aten::cudnn_convolution' with arguments from the 'CPU' backend", e.Message);
     }
 }
