@@ -5,29 +5,25 @@ Reads every NativeMethods call site in src/ (the argument types come from the ca
 declarations) and the at::_ops headers of the installed libtorch. Run by the build:
 gen.py SRC_DIR ATEN_OPS_DIR OUT_DIR.
 """
-import collections, glob, os, re, sys
+import glob, os, re, sys
 
 SIG = re.compile(r'(?:public|private|internal)\s+(?:static\s+)?(?:unsafe\s+)?'
                  r'(?P<ret>\((?:[^()]|\([^()]*\))*\)|[\w.<>\[\]?]+)\s+(?P<name>@?\w+)\s*\((?P<params>[^()]*)\)\s*(?:\{|=>)')
-ALIAS = {'IntPtr': 'nint', 'SByte': 'sbyte', 'System.IntPtr': 'nint', 'System.Int64': 'long', 'Int64': 'long',
-         'Boolean': 'bool', 'Double': 'double', 'System.Double': 'double', 'Int32': 'int', 'String': 'string',
-         'Scorch.ScalarType': 'ScalarType', 'Scorch.Layout': 'Layout', 'Scorch.MemoryFormat': 'MemoryFormat'}
+ALIAS = {'IntPtr': 'nint', 'System.IntPtr': 'nint'}
 # C# type -> C type of the extern's parameter (the P/Invoke default marshalling).
 CTYPE = {'nint': 'void*', 'long': 'int64_t', 'int': 'int32_t', 'double': 'double', 'bool': 'int32_t',
-         'ScalarType': 'int8_t', 'Layout': 'int8_t', 'MemoryFormat': 'int8_t', 'DeviceType': 'int8_t',
-         'QScheme': 'uint8_t', 'sbyte': 'int8_t', 'ScorchScalar': 'SScalar', 'ScorchDevice': 'SDevice', 'string': 'const char*',
-         'long[]': 'const int64_t*', 'nint[]': 'void* const*', 'double[]': 'const double*',
-         'bool[]': 'const int32_t*', 'ScorchScalar[]': 'const SScalar*', 'string[]': 'const char* const*'}
+         'ScalarType': 'int8_t', 'Layout': 'int8_t', 'MemoryFormat': 'int8_t', 'QScheme': 'uint8_t', 'sbyte': 'int8_t',
+         'ScorchScalar': 'SScalar', 'ScorchDevice': 'SDevice', 'string': 'const char*', 'long[]': 'const int64_t*',
+         'nint[]': 'void* const*', 'double[]': 'const double*', 'bool[]': 'const int32_t*',
+         'ScorchScalar[]': 'const SScalar*'}
 
 
 def norm(t):
-    t = t.strip()
-    nullable = t.endswith('?')
-    t = t.rstrip('?')
+    """The type without its '?' and under its short name: IntPtr[]? -> nint[]."""
+    t = t.strip().rstrip('?')
     arr = t.endswith('[]')
     t = t[:-2] if arr else t
-    t = ALIAS.get(t, t)
-    return t + ('[]' if arr else ''), nullable
+    return ALIAS.get(t, t) + ('[]' if arr else '')
 
 
 def split_top(s):
@@ -130,7 +126,7 @@ class Call:
             elif re.fullmatch(r'@?(\w+)(\.GetValueOrDefault\(\)|\s*\?\?\s*\S+|\.Value)', a) and len(ids) == 1:
                 res.append(('val', pm[ids[0]].rstrip('?'), ids[0]))
             else:
-                res.append(('?', a, None))
+                raise SystemExit('%s: cannot type the argument %r of %s' % (self.file, a, self.name))
         return res
 
 
@@ -173,8 +169,7 @@ KEYWORDS = set('abstract as base bool break byte case catch char checked class c
                'params private protected public readonly ref return sbyte sealed short sizeof stackalloc static '
                'string struct switch this throw true try typeof uint ulong unchecked unsafe ushort using virtual '
                'void volatile while'.split())
-WRAP = {'nint': 'H', 'bool': 'B', 'ScalarType': 'Dt', 'Layout': 'Ly', 'MemoryFormat': 'Mf', 'QScheme': 'Qs',
-        'string': 'Str', 'DeviceType': 'Dv'}
+WRAP = {'nint': 'H', 'bool': 'B', 'ScalarType': 'Dt', 'Layout': 'Ly', 'MemoryFormat': 'Mf', 'string': 'Str'}
 
 
 def entry(c):
@@ -182,7 +177,7 @@ def entry(c):
     cs, cp, args, outs = [], [], [], []
     ts = c.typed()
     for i, (k, t, v) in enumerate(ts):
-        nt, nullable = norm(t)
+        nt = norm(t)
         name = 'a%d' % i
         nxt = ts[i + 1][0] if i + 1 < len(ts) else None
         if k == 'out':
@@ -198,8 +193,7 @@ def entry(c):
             args[-1] = 'Opt<%s>{%s, %s != 0}' % (args[-1][0], args[-1][1], name)
         elif nt.endswith('[]'):
             el = nt[:-2]
-            args.append('Arr<%s>{%s, %s}' % (CTYPE[el].replace('const ', '').replace('* const', '*')
-                                              if el != 'nint' else 'void*', name, '%s'))
+            args.append('Arr<%s>{%s, %s}' % ('void*' if el == 'nint' else CTYPE[el].replace('const ', ''), name, '%s'))
         else:
             w = WRAP.get(nt)
             expr = '%s{%s}' % (w, name) if w else name

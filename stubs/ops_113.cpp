@@ -399,32 +399,19 @@ void adam(TensorList self, TensorList grads, TensorList exp_avgs, TensorList exp
     p.addcdiv_(exp_avgs[i], denom, -lr / (1 - std::pow(beta1, step)));
   }
 }
-void _fused_adam_(TensorList self, TensorList grads, TensorList exp_avgs, TensorList exp_avg_sqs,
-                  TensorList max_exp_avg_sqs, TensorList steps, double lr, double beta1, double beta2,
-                  double weight_decay, double eps, bool amsgrad, bool maximize, OT grad_scale, OT found_inf) {
-  adam(self, grads, exp_avgs, exp_avg_sqs, max_exp_avg_sqs, steps, lr, beta1, beta2, weight_decay, eps, amsgrad,
-       maximize, grad_scale, found_inf, false);
-}
-void _fused_adam__tensor_lr(TensorList self, TensorList grads, TensorList exp_avgs, TensorList exp_avg_sqs,
-                            TensorList max_exp_avg_sqs, TensorList steps, const Tensor& lr, double beta1, double beta2,
-                            double weight_decay, double eps, bool amsgrad, bool maximize, OT grad_scale,
-                            OT found_inf) {
-  adam(self, grads, exp_avgs, exp_avg_sqs, max_exp_avg_sqs, steps, lr.item<double>(), beta1, beta2, weight_decay, eps,
-       amsgrad, maximize, grad_scale, found_inf, false);
-}
-void _fused_adamw_(TensorList self, TensorList grads, TensorList exp_avgs, TensorList exp_avg_sqs,
-                   TensorList max_exp_avg_sqs, TensorList steps, double lr, double beta1, double beta2,
-                   double weight_decay, double eps, bool amsgrad, bool maximize, OT grad_scale, OT found_inf) {
-  adam(self, grads, exp_avgs, exp_avg_sqs, max_exp_avg_sqs, steps, lr, beta1, beta2, weight_decay, eps, amsgrad,
-       maximize, grad_scale, found_inf, true);
-}
-void _fused_adamw__tensor_lr(TensorList self, TensorList grads, TensorList exp_avgs, TensorList exp_avg_sqs,
-                             TensorList max_exp_avg_sqs, TensorList steps, const Tensor& lr, double beta1,
-                             double beta2, double weight_decay, double eps, bool amsgrad, bool maximize,
-                             OT grad_scale, OT found_inf) {
-  adam(self, grads, exp_avgs, exp_avg_sqs, max_exp_avg_sqs, steps, lr.item<double>(), beta1, beta2, weight_decay, eps,
-       amsgrad, maximize, grad_scale, found_inf, true);
-}
+double rate(double lr) { return lr; }
+double rate(const Tensor& lr) { return lr.item<double>(); }
+#define FUSED_ADAM(name, Lr, decoupled)                                                                          \
+  void name(TensorList self, TensorList grads, TensorList exp_avgs, TensorList exp_avg_sqs,                      \
+            TensorList max_exp_avg_sqs, TensorList steps, Lr lr, double beta1, double beta2, double weight_decay, \
+            double eps, bool amsgrad, bool maximize, OT grad_scale, OT found_inf) {                              \
+    adam(self, grads, exp_avgs, exp_avg_sqs, max_exp_avg_sqs, steps, rate(lr), beta1, beta2, weight_decay, eps,   \
+         amsgrad, maximize, grad_scale, found_inf, decoupled);                                                   \
+  }
+FUSED_ADAM(_fused_adam_, double, false)
+FUSED_ADAM(_fused_adam__tensor_lr, const Tensor&, false)
+FUSED_ADAM(_fused_adamw_, double, true)
+FUSED_ADAM(_fused_adamw__tensor_lr, const Tensor&, true)
 void _fused_sgd_(TensorList self, TensorList grads, TensorList momentum_buffers, double weight_decay, double momentum,
                  double lr, double dampening, bool nesterov, bool maximize, bool is_first_step, OT grad_scale,
                  OT found_inf) {
@@ -445,7 +432,7 @@ void _fused_sgd_(TensorList self, TensorList grads, TensorList momentum_buffers,
 void _fused_sgd__tensor_lr(TensorList self, TensorList grads, TensorList momentum_buffers, double weight_decay,
                            double momentum, const Tensor& lr, double dampening, bool nesterov, bool maximize,
                            bool is_first_step, OT grad_scale, OT found_inf) {
-  _fused_sgd_(self, grads, momentum_buffers, weight_decay, momentum, lr.item<double>(), dampening, nesterov, maximize,
+  _fused_sgd_(self, grads, momentum_buffers, weight_decay, momentum, rate(lr), dampening, nesterov, maximize,
               is_first_step, grad_scale, found_inf);
 }
 void _fused_adagrad_(TensorList self, TensorList grads, TensorList state_sums, TensorList steps, double lr,
@@ -463,7 +450,7 @@ void _fused_adagrad_(TensorList self, TensorList grads, TensorList state_sums, T
 void _fused_adagrad__tensor_lr(TensorList self, TensorList grads, TensorList state_sums, TensorList steps,
                                const Tensor& lr, double lr_decay, double weight_decay, double eps, bool maximize,
                                OT grad_scale, OT found_inf) {
-  _fused_adagrad_(self, grads, state_sums, steps, lr.item<double>(), lr_decay, weight_decay, eps, maximize,
+  _fused_adagrad_(self, grads, state_sums, steps, rate(lr), lr_decay, weight_decay, eps, maximize,
                   grad_scale, found_inf);
 }
 
