@@ -122,6 +122,8 @@ public class OperatorTests
         Assert.Equal(ScalarType.Float, Operators.result_type_Tensor(m, Tensor([1])));
         var b = Operators.item(Operators.any(Operators.eq_Scalar(m, L(4))));
         Assert.Equal(((sbyte)ScalarType.Bool, 1L), (b.Tag, b.I));
+        var c = Operators.item(Operators.view_as_complex(Tensor([1, 2])));
+        Assert.Equal(((sbyte)ScalarType.ComplexDouble, 1.0, 2.0), (c.Tag, c.D, c.Imag));
     }
 
     [Fact]
@@ -157,6 +159,7 @@ public class OperatorTests
         Assert.Equal(ScorchStatus.TorchError, e.Status);
         Assert.Contains("cannot be multiplied (2x3 and 2x3)", e.Message);
         Assert.Equal(ScorchStatus.InvalidHandle, Assert.Throws<ScorchException>(() => Operators.neg(0)).Status);
+        Assert.Equal(ScorchStatus.InvalidHandle, Assert.Throws<ScorchException>(() => ScorchRuntime.FreeTensor(0)).Status);
         e = Assert.Throws<ScorchException>(() => Operators.zeros([2], ScalarType.UInt16, null, null, null));
         Assert.Contains("not known to libtorch 1.13", e.Message);
         // A kernel for a device this engine has not: libtorch's own refusal.
