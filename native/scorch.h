@@ -1,4 +1,4 @@
-// The C ABI of libscorch.so as ../src fixes it (see README): status codes, error slots, handles,
+// The C ABI of libscorch.so as the call sites in ../src fix it: status codes, error slots, handles,
 // and the conversions from the C argument types to libtorch's parameter and result types.
 #pragma once
 #include <ATen/core/Tensor.h>
