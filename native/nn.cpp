@@ -32,7 +32,6 @@ PAIRWISE(CosineSimilarity, (int64_t dim, double eps, void** out), CosineSimilari
 PAIRWISE(PairwiseDistance, (double p, double eps, int32_t keepdim, void** out),
          PairwiseDistanceOptions().p(p).eps(eps).keepdim(keepdim))
 
-
 // Recurrent: a hidden state of 0 is none.
 NN_CREATE(GRU, (int64_t in, int64_t hidden, int64_t layers, int32_t bias, int32_t batch_first, double dropout,
                 int32_t bidirectional, void** out),
@@ -40,7 +39,7 @@ NN_CREATE(GRU, (int64_t in, int64_t hidden, int64_t layers, int32_t bias, int32_
                                         .dropout(dropout).bidirectional(bidirectional)))
 SCORCH_API int GRU_forward(void* h, void* input, void* hx, void** output, void** hn) {
   return scorch::guard(scorch::kNn, [&] {
-    auto r = scorch::module<GRUImpl>(h).forward(scorch::tensor(input), hx ? scorch::tensor(hx) : at::Tensor());
+    auto r = scorch::module<GRUImpl>(h).forward(scorch::tensor(input), scorch::tensor_or_none(hx));
     *output = scorch::handle(std::get<0>(r));
     *hn = scorch::handle(std::get<1>(r));
   });
@@ -49,8 +48,7 @@ NN_CREATE(GRUCell, (int64_t in, int64_t hidden, int32_t bias, void** out),
           std::make_shared<GRUCellImpl>(GRUCellOptions(in, hidden).bias(bias)))
 SCORCH_API int GRUCell_forward(void* h, void* input, void* hx, void** out) {
   return scorch::guard(scorch::kNn, [&] {
-    *out = scorch::handle(
-        scorch::module<GRUCellImpl>(h).forward(scorch::tensor(input), hx ? scorch::tensor(hx) : at::Tensor()));
+    *out = scorch::handle(scorch::module<GRUCellImpl>(h).forward(scorch::tensor(input), scorch::tensor_or_none(hx)));
   });
 }
 
@@ -63,10 +61,10 @@ SCORCH_API int MultiheadAttention_forward(void* h, void* query, void* key, void*
                                           int32_t need_weights, void* attn_mask, int32_t average_attn_weights,
                                           void** out, void** weights) {
   return scorch::guard(scorch::kNn, [&] {
-    auto opt = [](void* t) { return t ? scorch::tensor(t) : at::Tensor(); };
     auto r = scorch::module<MultiheadAttentionImpl>(h).forward(scorch::tensor(query), scorch::tensor(key),
-                                                               scorch::tensor(value), opt(key_padding_mask),
-                                                               need_weights, opt(attn_mask), average_attn_weights);
+                                                               scorch::tensor(value), scorch::tensor_or_none(key_padding_mask),
+                                                               need_weights, scorch::tensor_or_none(attn_mask),
+                                                               average_attn_weights);
     *out = scorch::handle(std::get<0>(r));
     *weights = scorch::handle(std::get<1>(r));
   });
@@ -107,8 +105,8 @@ SCORCH_API int AdaptiveLogSoftmaxWithLoss_forward(void* h, void* input, void* ta
                                const double* ratio, int32_t nratio, void* samples, void** out),                 \
      [&] {                                                                                                      \
        FractionalMaxPool##D##dOptions o(ints(k, nk));                                                           \
-       if (size) o.output_size(torch::ExpandingArray<D>(ints(size, nsize)));                                           \
-       if (ratio) o.output_ratio(torch::ExpandingArray<D, double>(at::ArrayRef<double>(ratio, nratio)));               \
+       if (size) o.output_size(torch::ExpandingArray<D>(ints(size, nsize)));                                    \
+       if (ratio) o.output_ratio(torch::ExpandingArray<D, double>(at::ArrayRef<double>(ratio, nratio)));        \
        if (samples) o._random_samples(scorch::tensor(samples));                                                 \
        return o;                                                                                                \
      }())

@@ -19,6 +19,9 @@ template <class T> T& module(void* h) {
   return *m;
 }
 
+// A tensor argument that may be none (0): torch::nn takes an undefined tensor for none.
+inline at::Tensor tensor_or_none(void* h) { return h ? tensor(h) : at::Tensor(); }
+
 inline at::IntArrayRef ints(const int64_t* p, int32_t n) { return at::IntArrayRef(p, n); }
 
 }  // namespace scorch
