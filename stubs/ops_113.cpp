@@ -4,7 +4,8 @@
 // Group 1, queries that 1.13 answers as at::Tensor methods:
 //   dim numel storage_offset get_device is_contiguous is_contiguous_memory_format sym_numel
 //   sym_size_int sym_stride_int sym_storage_offset sym_is_contiguous
-// Group 2, operators called in their 1.13 form, which has fewer arguments:
+// Group 2, operators called in their 1.13 form, which has fewer arguments (for an _out operator,
+// the form without out):
 //   _foreach_norm_Scalar _assert_tensor_metadata _sparse_coo_tensor_unsafe
 //   _sparse_coo_tensor_with_dims_and_tensors mkldnn_reorder_conv2d_weight
 //   mkldnn_reorder_conv3d_weight sparse_coo_tensor_indices sparse_coo_tensor_indices_size
@@ -12,7 +13,8 @@
 //   _validate_sparse_compressed_tensor_args _validate_sparse_coo_tensor_args
 //   _validate_sparse_csc_tensor_args _validate_sparse_csr_tensor_args pad_sequence stft
 //   stft_center to_dense to_dense_backward to_sparse to_sparse_bsc to_sparse_bsr to_sparse_csc
-//   to_sparse_csr _scaled_dot_product_attention_math
+//   to_sparse_csr _scaled_dot_product_attention_math fbgemm_linear_fp16_weight_out
+//   fbgemm_linear_fp16_weight_fp32_activation_out
 // Group 3, CPU operators that 1.13 has not (or, as _fused_adam_, for CUDA only), computed from its
 // own operators:
 //   _fused_adam_ _assert_async_msg _assert_scalar _batch_norm_no_update _batch_norm_with_update
@@ -63,11 +65,15 @@
 //   randint_like_Tensor randint_like_Tensor_generator randint_like_generator
 //   randint_like_low_generator_dtype randn_like_generator rms_norm scaled_dot_product_attention
 //   slice_inverse squeeze__dims squeeze_copy_dims squeeze_dims sym_constrain_range
-//   sym_constrain_range_for_size
+//   sym_constrain_range_for_size _weight_int8pack_mm _convert_weight_to_int4pack_for_cpu
+//   _weight_int4pack_mm_for_cpu _dyn_quant_pack_4bit_weight _dyn_quant_matmul_4bit mkldnn_rnn_layer
+//   mkldnn_rnn_layer_backward _propagate_xla_data
 // Group 4, kernels for what this CPU engine has not, refused as libtorch refuses (backend: operators):
 //   CUDA: _grouped_mm _mixed_dtypes_linear _scaled_mm _scaled_mm_out _scaled_mm_v2
 //   CUDA: _scaled_mm_v2_out _scaled_grouped_mm _scaled_grouped_mm_v2 _scaled_grouped_mm_v2_out
 //   CUDA: _scaled_addmm _scaled_addmm_out _scaled_addmm_
+//   CUDA: _convert_weight_to_int4pack _weight_int4pack_mm
+//   XPU: _weight_int4pack_mm_with_scales_and_zeros
 //   cuDNN: _cudnn_attention_backward _cudnn_attention_forward
 //   cuDNN: _cudnn_attention_forward_no_dropout_inplace _scaled_dot_product_cudnn_attention
 //   cuDNN: _scaled_dot_product_cudnn_attention_backward
@@ -89,15 +95,7 @@
 //   CUTLASS semi-structured sparsity: _sparse_semi_structured_apply_dense
 //   CUTLASS semi-structured sparsity: _sparse_semi_structured_linear _sparse_semi_structured_mm
 //   CUTLASS semi-structured sparsity: _sparse_semi_structured_tile _to_sparse_semi_structured
-//   int4 packed weights: _convert_weight_to_int4pack _convert_weight_to_int4pack_for_cpu
-//   int4 packed weights: _weight_int4pack_mm _weight_int4pack_mm_for_cpu
-//   int4 packed weights: _weight_int4pack_mm_with_scales_and_zeros _dyn_quant_matmul_4bit
-//   int4 packed weights: _dyn_quant_pack_4bit_weight
-//   int8 packed weights: _weight_int8pack_mm
 //   FBGEMM: _wrapped_linear_prepack _wrapped_quantized_linear_prepacked
-//   FBGEMM: fbgemm_linear_fp16_weight_out fbgemm_linear_fp16_weight_fp32_activation_out
-//   MKLDNN: mkldnn_rnn_layer mkldnn_rnn_layer_backward
-//   XLA: _propagate_xla_data
 //   functorch: _test_functorch_fallback
 //   Philox key RNG: _philox_key_fold_in _philox_key_fold_in_Tensor _philox_key_split
 //   Philox key RNG: _philox_normal_ _philox_randint_ _philox_uniform_
@@ -112,6 +110,7 @@
 
 #include <ATen/ATen.h>
 #include <ATen/Parallel.h>
+#include <torch/csrc/autograd/autograd.h>
 
 #include <cmath>
 #include <iostream>
@@ -158,14 +157,22 @@ bool is_contiguous(const Tensor& self) { return self.is_contiguous(); }
 bool is_contiguous_memory_format(const Tensor& self, at::MemoryFormat f) { return self.is_contiguous(f); }
 bool sym_is_contiguous(const Tensor& self, at::MemoryFormat f) { return self.is_contiguous(f); }
 
-// ---- Group 2: the 1.13 form.
+// ---- Group 2: the 1.13 form. An argument that it has not is left unused where it changes no result on CPU
+// (input_size, a hint; masked_grad, which only the backward reads; check_pinning, with no pinned memory to check),
+// computed where 1.13's operators can, and refused otherwise.
+// dtype: each norm computed in that type, as linalg_vector_norm does.
 Tensors _foreach_norm_Scalar(TensorList self, const Scalar& ord, optional<ScalarType> dtype) {
-  NOT_IN_113(dtype, "_foreach_norm", "dtype");
-  return at::_ops::_foreach_norm_Scalar::call(self, ord);
+  if (!dtype) return at::_ops::_foreach_norm_Scalar::call(self, ord);
+  Tensors r;
+  for (const auto& t : self) r.push_back(at::linalg_vector_norm(t, ord, nullopt, false, dtype));
+  return r;
 }
 void _assert_tensor_metadata(const Tensor& a, at::OptionalIntArrayRef size, at::OptionalIntArrayRef stride,
                              optional<ScalarType> dtype, optional<at::Device> device, optional<at::Layout> layout) {
-  NOT_IN_113(device || layout, "_assert_tensor_metadata", "device or layout");
+  TORCH_CHECK(!device || a.device() == *device, "_assert_tensor_metadata: the tensor is on ", a.device(), ", not ",
+              *device);
+  TORCH_CHECK(!layout || a.layout() == *layout, "_assert_tensor_metadata: the tensor's layout is ", a.layout(),
+              ", not ", *layout);
   at::_ops::_assert_tensor_metadata::call(a, size, stride, dtype);
 }
 // is_coalesced, which 1.13 cannot take at creation, is set on the result as 1.13 can.
@@ -198,43 +205,44 @@ Tensor sparse_coo_tensor_indices_size(const Tensor& indices, const Tensor& value
                    is_coalesced);
 }
 Tensor mkldnn_reorder_conv2d_weight(const Tensor& self, IntArrayRef padding, IntArrayRef stride, IntArrayRef dilation,
-                                    int64_t groups, at::OptionalIntArrayRef input_size) {
-  NOT_IN_113(input_size, "mkldnn_reorder_conv2d_weight", "input_size");
+                                    int64_t groups, at::OptionalIntArrayRef /*input_size*/) {
   return at::_ops::mkldnn_reorder_conv2d_weight::call(self, padding, stride, dilation, groups);
 }
 Tensor mkldnn_reorder_conv3d_weight(const Tensor& self, IntArrayRef padding, IntArrayRef stride, IntArrayRef dilation,
-                                    int64_t groups, at::OptionalIntArrayRef input_size) {
-  NOT_IN_113(input_size, "mkldnn_reorder_conv3d_weight", "input_size");
+                                    int64_t groups, at::OptionalIntArrayRef /*input_size*/) {
   return at::_ops::mkldnn_reorder_conv3d_weight::call(self, padding, stride, dilation, groups);
 }
-Tensor _to_dense(const Tensor& self, optional<ScalarType> dtype, optional<bool> masked_grad) {
-  NOT_IN_113(masked_grad, "_to_dense", "masked_grad");
+Tensor _to_dense(const Tensor& self, optional<ScalarType> dtype, optional<bool> /*masked_grad*/) {
   return at::_ops::_to_dense::call(self, dtype);
 }
-Tensor to_dense(const Tensor& self, optional<ScalarType> dtype, optional<bool> masked_grad) {
-  NOT_IN_113(masked_grad, "to_dense", "masked_grad");
+Tensor to_dense(const Tensor& self, optional<ScalarType> dtype, optional<bool> /*masked_grad*/) {
   return at::_ops::to_dense::call(self, dtype);
 }
-Tensor to_dense_backward(const Tensor& grad, const Tensor& input, optional<bool> masked_grad) {
-  NOT_IN_113(masked_grad, "to_dense_backward", "masked_grad");
+Tensor to_dense_backward(const Tensor& grad, const Tensor& input, optional<bool> /*masked_grad*/) {
   return at::_ops::to_dense_backward::call(grad, input);
 }
 #define VALIDATE_COMPRESSED(kind)                                                                                 \
   void _validate_sparse_##kind##_tensor_args(const Tensor& compressed, const Tensor& plain, const Tensor& values, \
-                                             IntArrayRef size, optional<bool> check_pinning) {                    \
-    NOT_IN_113(check_pinning, "_validate_sparse_" #kind "_tensor_args", "check_pinning");                        \
+                                             IntArrayRef size, optional<bool> /*check_pinning*/) {                \
     at::_ops::_validate_sparse_##kind##_tensor_args::call(compressed, plain, values, size);                      \
   }
 VALIDATE_COMPRESSED(bsc) VALIDATE_COMPRESSED(bsr) VALIDATE_COMPRESSED(csc) VALIDATE_COMPRESSED(csr)
 void _validate_sparse_compressed_tensor_args(const Tensor& compressed, const Tensor& plain, const Tensor& values,
-                                             IntArrayRef size, at::Layout layout, optional<bool> check_pinning) {
-  NOT_IN_113(check_pinning, "_validate_sparse_compressed_tensor_args", "check_pinning");
+                                             IntArrayRef size, at::Layout layout, optional<bool> /*check_pinning*/) {
   at::_ops::_validate_sparse_compressed_tensor_args::call(compressed, plain, values, size, layout);
 }
 void _validate_sparse_coo_tensor_args(const Tensor& indices, const Tensor& values, IntArrayRef size,
-                                      optional<bool> is_coalesced, optional<bool> check_pinning) {
-  NOT_IN_113(is_coalesced || check_pinning, "_validate_sparse_coo_tensor_args", "is_coalesced or check_pinning");
+                                      optional<bool> is_coalesced, optional<bool> /*check_pinning*/) {
+  NOT_IN_113(is_coalesced.value_or(false), "_validate_sparse_coo_tensor_args", "is_coalesced");
   at::_ops::_validate_sparse_coo_tensor_args::call(indices, values, size);
+}
+Tensor& fbgemm_linear_fp16_weight_out(const Tensor& input, const Tensor& packed_weight, const Tensor& bias,
+                                      Tensor& output) {
+  return into(output, at::_ops::fbgemm_linear_fp16_weight::call(input, packed_weight, bias));
+}
+Tensor& fbgemm_linear_fp16_weight_fp32_activation_out(const Tensor& input, const Tensor& packed_weight,
+                                                      const Tensor& bias, Tensor& output) {
+  return into(output, at::_ops::fbgemm_linear_fp16_weight_fp32_activation::call(input, packed_weight, bias));
 }
 // Left padding is right padding of the reversed sequences, reversed back.
 Tensor pad_sequence(TensorList sequences, bool batch_first, double padding_value, c10::string_view side) {
@@ -246,31 +254,57 @@ Tensor pad_sequence(TensorList sequences, bool batch_first, double padding_value
 }
 Tensor stft(const Tensor& self, int64_t n_fft, optional<int64_t> hop, optional<int64_t> win, OT window, bool normalized,
             optional<bool> onesided, optional<bool> return_complex, optional<bool> align_to_window) {
-  NOT_IN_113(align_to_window, "stft", "align_to_window");
+  NOT_IN_113(align_to_window.value_or(false), "stft", "align_to_window");
   return at::_ops::stft::call(self, n_fft, hop, win, window, normalized, onesided, return_complex);
 }
 Tensor stft_center(const Tensor& self, int64_t n_fft, optional<int64_t> hop, optional<int64_t> win, OT window,
                    bool center, c10::string_view pad_mode, bool normalized, optional<bool> onesided,
                    optional<bool> return_complex, optional<bool> align_to_window) {
-  NOT_IN_113(align_to_window, "stft", "align_to_window");
+  NOT_IN_113(align_to_window.value_or(false), "stft", "align_to_window");
   return at::_ops::stft_center::call(self, n_fft, hop, win, window, center, pad_mode, normalized, onesided,
                                      return_complex);
 }
+// With dense_dim, the last dense_dim dimensions of a strided tensor stay dense, and an element (for a blocked
+// layout, a block) is stored where any of its values is not 0. 1.13 converts no tensor with dense dimensions, but
+// it builds one: its own conversion of the stored positions, counted from 1, gives the indices and the values'
+// order.
+Tensor compressed(const Tensor& self, at::Layout l, IntArrayRef blocksize, int64_t dense_dim) {
+  TORCH_CHECK(self.layout() == at::kStrided, "to_sparse: libtorch 1.13 takes dense_dim for a strided tensor only");
+  auto stored = self.ne(0);
+  for (int64_t d = 0; d < dense_dim; d++) stored = stored.any(-1);
+  auto s = stored.sizes().vec();
+  if (!blocksize.empty()) {
+    std::vector<int64_t> blocks(s.begin(), s.end() - 2);
+    blocks.insert(blocks.end(), {s[s.size() - 2] / blocksize[0], blocksize[0], s.back() / blocksize[1], blocksize[1]});
+    stored = stored.reshape(blocks).any(-1, true).any(-3, true).expand(blocks).reshape(s);
+  }
+  auto positions = at::arange(1, stored.numel() + 1, at::kLong).view(s) * stored;
+  bool by_rows = l == at::kSparseCsr || l == at::kSparseBsr;
+  auto p = blocksize.empty() ? (by_rows ? positions.to_sparse_csr() : positions.to_sparse_csc())
+                             : (by_rows ? positions.to_sparse_bsr(blocksize) : positions.to_sparse_bsc(blocksize));
+  auto index = p.values() - 1;
+  auto dense = self.sizes().slice(self.dim() - dense_dim);
+  std::vector<int64_t> flat{-1}, shape = index.sizes().vec();
+  flat.insert(flat.end(), dense.begin(), dense.end());
+  shape.insert(shape.end(), dense.begin(), dense.end());
+  auto values = self.reshape(flat).index_select(0, index.flatten()).view(shape);
+  return at::sparse_compressed_tensor(by_rows ? p.crow_indices() : p.ccol_indices(),
+                                      by_rows ? p.col_indices() : p.row_indices(), values, self.sizes(),
+                                      self.options().layout(l));
+}
 Tensor to_sparse_csr(const Tensor& self, optional<int64_t> dense_dim) {
-  NOT_IN_113(dense_dim, "to_sparse_csr", "dense_dim");
-  return at::_ops::to_sparse_csr::call(self);
+  return dense_dim ? compressed(self, at::kSparseCsr, {}, *dense_dim) : at::_ops::to_sparse_csr::call(self);
 }
 Tensor to_sparse_csc(const Tensor& self, optional<int64_t> dense_dim) {
-  NOT_IN_113(dense_dim, "to_sparse_csc", "dense_dim");
-  return at::_ops::to_sparse_csc::call(self);
+  return dense_dim ? compressed(self, at::kSparseCsc, {}, *dense_dim) : at::_ops::to_sparse_csc::call(self);
 }
 Tensor to_sparse_bsr(const Tensor& self, IntArrayRef blocksize, optional<int64_t> dense_dim) {
-  NOT_IN_113(dense_dim, "to_sparse_bsr", "dense_dim");
-  return at::_ops::to_sparse_bsr::call(self, blocksize);
+  return dense_dim ? compressed(self, at::kSparseBsr, blocksize, *dense_dim)
+                   : at::_ops::to_sparse_bsr::call(self, blocksize);
 }
 Tensor to_sparse_bsc(const Tensor& self, IntArrayRef blocksize, optional<int64_t> dense_dim) {
-  NOT_IN_113(dense_dim, "to_sparse_bsc", "dense_dim");
-  return at::_ops::to_sparse_bsc::call(self, blocksize);
+  return dense_dim ? compressed(self, at::kSparseBsc, blocksize, *dense_dim)
+                   : at::_ops::to_sparse_bsc::call(self, blocksize);
 }
 // The layout picks the 1.13 conversion: COO (the default) keeps dense_dim dense dimensions.
 Tensor to_sparse(const Tensor& self, optional<at::Layout> layout, at::OptionalIntArrayRef blocksize,
@@ -738,6 +772,49 @@ std::tuple<Tensor&, Tensor&> linalg_polar_out(const Tensor& a, Tensor& u, Tensor
 }
 Tensor _spsolve(const Tensor& a, const Tensor& b, bool left) { return at::linalg_solve(a.to_dense(), b, left); }
 
+// Packed weights: self [M, K] times the [N, K] weights, transposed.
+Tensor _weight_int8pack_mm(const Tensor& self, const Tensor& mat2, const Tensor& scales) {
+  auto t = self.scalar_type();
+  return self.matmul((mat2.to(t) * scales.to(t).unsqueeze(1)).t());
+}
+// 4-bit values, two a byte with the even k in the low nibble: [N, K / 2] bytes hold [N, K] values 0..15.
+Tensor nibbles(const Tensor& packed) {
+  auto bytes = packed.to(at::kInt);
+  return at::stack({bytes.bitwise_and(15), bytes.bitwise_right_shift(4)}, -1).flatten(-2);
+}
+Tensor _convert_weight_to_int4pack_for_cpu(const Tensor& self, int64_t /*innerKTiles*/) {
+  auto q = self.to(at::kInt);
+  return q.slice(1, 0, nullopt, 2).bitwise_or(q.slice(1, 1, nullopt, 2).bitwise_left_shift(4)).to(at::kByte);
+}
+// W[n, k] = (q[n, k] - 8) * scale + zero, both at [k / qGroupSize, n] of qScaleAndZeros [K / qGroupSize, N, 2].
+Tensor _weight_int4pack_mm_for_cpu(const Tensor& self, const Tensor& mat2, int64_t qGroupSize,
+                                   const Tensor& qScaleAndZeros) {
+  auto t = self.scalar_type();
+  auto sz = qScaleAndZeros.to(t).repeat_interleave(qGroupSize, 0).transpose(0, 1);
+  return self.matmul(((nibbles(mat2) - 8).to(t) * sz.select(2, 0) + sz.select(2, 1)).t());
+}
+// The stand-in's own packed layout, one byte tensor: the [N, K / 2] weight bytes (each value stored as value + 8),
+// then the [N, K / block_size] scales and the [N] bias (0 when none) as float bytes.
+Tensor float_bytes(const Tensor& t) { return t.to(at::kFloat).contiguous().flatten().view(at::kByte); }
+Tensor _dyn_quant_pack_4bit_weight(const Tensor& weights, const Tensor& scales_zeros, OT bias,
+                                   int64_t /*block_size*/, int64_t /*in_features*/, int64_t out_features) {
+  auto b = bias && bias->defined() ? *bias : at::zeros({out_features});
+  return at::cat({weights.to(at::kByte).flatten(), float_bytes(scales_zeros), float_bytes(b)});
+}
+Tensor floats(const Tensor& packed, int64_t from, int64_t n) {
+  return packed.narrow(0, from, 4 * n).clone().view(at::kFloat);
+}
+// W[n, k] = (q[n, k] - 8) * scale[n, k / block_size]; the result is inp W^T + bias.
+Tensor _dyn_quant_matmul_4bit(const Tensor& inp, const Tensor& packed, int64_t block_size, int64_t in_features,
+                              int64_t out_features) {
+  int64_t weight_bytes = out_features * in_features / 2, scales = out_features * (in_features / block_size);
+  auto q = nibbles(packed.narrow(0, 0, weight_bytes).view({out_features, in_features / 2}));
+  auto scale = floats(packed, weight_bytes, scales).view({out_features, -1}).repeat_interleave(block_size, 1);
+  auto bias = floats(packed, weight_bytes + 4 * scales, out_features);
+  auto t = inp.scalar_type();
+  return inp.matmul(((q - 8) * scale).to(t).t()) + bias.to(t);
+}
+
 // Sparse.
 Tensor _to_sparse(const Tensor& self, optional<at::Layout> layout, at::OptionalIntArrayRef blocksize,
                   optional<int64_t> dense_dim) {
@@ -959,6 +1036,49 @@ Norm3 batch_norm_backward(const Tensor& grad, const Tensor& x, const Tensor& w, 
   return at::native_batch_norm_backward(grad, x, w, rm, rv, save_mean, save_invstd, update, eps, mask);
 }
 
+// One LSTM layer in one direction, by 1.13's lstm: the weights are w_ih, w_hh and, with has_biases, b_ih and b_hh;
+// hx and cx are the layer's [batch, hidden] states. The workspace is empty: the backward runs the forward again.
+std::tuple<Tensor, Tensor, Tensor> lstm_layer(const Tensor& input, TensorList weights, const Tensor& hx,
+                                              const Tensor& cx, bool reverse, bool has_biases, bool batch_first,
+                                              bool train) {
+  int64_t time = batch_first ? 1 : 0;
+  auto [out, hy, cy] = at::lstm(reverse ? input.flip(time) : input, {hx.unsqueeze(0), cx.unsqueeze(0)},
+                                has_biases ? weights : weights.slice(0, 2), has_biases, 1, 0, train, false,
+                                batch_first);
+  return {reverse ? out.flip(time) : out, hy.squeeze(0), cy.squeeze(0)};
+}
+std::tuple<Tensor, Tensor, Tensor, Tensor> mkldnn_rnn_layer(const Tensor& input, const Tensor& w_ih,
+                                                            const Tensor& w_hh, const Tensor& b_ih,
+                                                            const Tensor& b_hh, const Tensor& hx, const Tensor& cx,
+                                                            bool reverse, IntArrayRef /*batch_sizes*/,
+                                                            int64_t /*mode*/, int64_t /*hidden_size*/,
+                                                            int64_t /*num_layers*/, bool has_biases,
+                                                            bool /*bidirectional*/, bool batch_first, bool train) {
+  auto [out, hy, cy] = lstm_layer(input, {w_ih, w_hh, b_ih, b_hh}, hx, cx, reverse, has_biases, batch_first, train);
+  return {out, hy, cy, at::empty({0}, input.options())};
+}
+// The gradients of input, the four weights, hx and cx, by autograd over the forward.
+std::tuple<Tensor, Tensor, Tensor, Tensor, Tensor, Tensor, Tensor> mkldnn_rnn_layer_backward(
+    const Tensor& input, const Tensor& w_ih, const Tensor& w_hh, const Tensor& b_ih, const Tensor& b_hh,
+    const Tensor& hx, const Tensor& cx, const Tensor&, const Tensor&, const Tensor&, OT grad_output, OT grad_hy,
+    OT grad_cy, bool reverse, int64_t, int64_t, int64_t, bool has_biases, bool train, bool, IntArrayRef,
+    bool batch_first, const Tensor&) {
+  at::AutoGradMode enable(true);
+  Tensors leaves;
+  for (const auto& t : {input, w_ih, w_hh, b_ih, b_hh, hx, cx}) leaves.push_back(t.detach().requires_grad_());
+  auto [out, hy, cy] = lstm_layer(leaves[0], TensorList(leaves).slice(1, 4), leaves[5], leaves[6], reverse,
+                                  has_biases, batch_first, train);
+  Tensors outputs, grads;
+  for (auto [o, g] : {std::pair<Tensor, OT>{out, grad_output}, {hy, grad_hy}, {cy, grad_cy}}) {
+    if (g && g->defined()) {
+      outputs.push_back(o);
+      grads.push_back(*g);
+    }
+  }
+  auto d = torch::autograd::grad(outputs, leaves, grads, false, false, /*allow_unused=*/true);
+  return {d[0], d[1], d[2], d[3], d[4], d[5], d[6]};
+}
+
 // Lanczos (a = 3) resampling with antialiasing: each output pixel weighs the input pixels under a
 // kernel widened by the scale when it shrinks; the 2-d resize is one matrix a side.
 Tensor lanczos_weights(int64_t in, int64_t out, bool align_corners, optional<double> scale) {
@@ -1043,6 +1163,8 @@ Tensor _functional_sym_constrain_range_for_size(const Scalar& size, optional<int
   return dep_token;
 }
 void _print(c10::string_view s) { std::cout << s << std::endl; }
+// Outside XLA there is no data to carry over.
+void _propagate_xla_data(const Tensor&, const Tensor&) {}
 
 // Copies and tests.
 Tensor _lazy_clone(const Tensor& self) { return self.clone(); }
