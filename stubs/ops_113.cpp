@@ -143,6 +143,11 @@ Tensor& into(Tensor& out, const Tensor& r) {
   out.resize_(r.sizes());
   return out.copy_(r);
 }
+template <class F> Tensors each(TensorList self, F f) {
+  Tensors r;
+  for (const auto& t : self) r.push_back(f(t));
+  return r;
+}
 
 // ---- Group 1: queries.
 int64_t dim(const Tensor& self) { return self.dim(); }
@@ -163,9 +168,7 @@ bool sym_is_contiguous(const Tensor& self, at::MemoryFormat f) { return self.is_
 // dtype: each norm computed in that type, as linalg_vector_norm does.
 Tensors _foreach_norm_Scalar(TensorList self, const Scalar& ord, optional<ScalarType> dtype) {
   if (!dtype) return at::_ops::_foreach_norm_Scalar::call(self, ord);
-  Tensors r;
-  for (const auto& t : self) r.push_back(at::linalg_vector_norm(t, ord, nullopt, false, dtype));
-  return r;
+  return each(self, [&](const Tensor& t) { return at::linalg_vector_norm(t, ord, nullopt, false, dtype); });
 }
 void _assert_tensor_metadata(const Tensor& a, at::OptionalIntArrayRef size, at::OptionalIntArrayRef stride,
                              optional<ScalarType> dtype, optional<at::Device> device, optional<at::Layout> layout) {
@@ -383,11 +386,6 @@ FOREACH(copy, , (TensorList self, TensorList src, bool non_blocking), t.clone().
 Tensors _foreach_pow_ScalarAndTensor(const Scalar& self, TensorList exponent) {
   Tensors r;
   for (const auto& e : exponent) r.push_back(at::pow(self, e));
-  return r;
-}
-template <class F> Tensors each(TensorList self, F f) {
-  Tensors r;
-  for (const auto& t : self) r.push_back(f(t));
   return r;
 }
 Tensors _foreach_clone(TensorList self, optional<at::MemoryFormat> f) {
