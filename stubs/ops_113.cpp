@@ -236,8 +236,12 @@ void _validate_sparse_compressed_tensor_args(const Tensor& compressed, const Ten
 }
 void _validate_sparse_coo_tensor_args(const Tensor& indices, const Tensor& values, IntArrayRef size,
                                       optional<bool> is_coalesced, optional<bool> /*check_pinning*/) {
-  NOT_IN_113(is_coalesced.value_or(false), "_validate_sparse_coo_tensor_args", "is_coalesced");
   at::_ops::_validate_sparse_coo_tensor_args::call(indices, values, size);
+  if (!is_coalesced.value_or(false)) return;
+  auto position = at::zeros({indices.size(1)}, indices.options());  // row-major, over the sparse dims
+  for (int64_t d = 0; d < indices.size(0); d++) position = position * size[d] + indices[d];
+  TORCH_CHECK((position.slice(0, 1) > position.slice(0, 0, -1)).all().item<bool>(),
+              "_validate_sparse_coo_tensor_args: is_coalesced is true but the indices are not coalesced");
 }
 Tensor& fbgemm_linear_fp16_weight_out(const Tensor& input, const Tensor& packed_weight, const Tensor& bias,
                                       Tensor& output) {
@@ -324,10 +328,12 @@ Tensor to_sparse(const Tensor& self, optional<at::Layout> layout, at::OptionalIn
   TORCH_CHECK(l == at::kSparseBsc, "to_sparse: cannot convert to layout ", l);
   return to_sparse_bsc(self, *blocksize, dense_dim);
 }
+std::tuple<Tensor, Tensor> attention(const Tensor& q, const Tensor& k, const Tensor& v, OT mask, double dropout_p,
+                                     bool is_causal, OT dropout_mask, optional<double> scale, bool enable_gqa);
 std::tuple<Tensor, Tensor> _scaled_dot_product_attention_math(const Tensor& q, const Tensor& k, const Tensor& v,
                                                                OT mask, double dropout_p, bool is_causal,
                                                                OT dropout_mask, optional<double> scale, bool gqa) {
-  NOT_IN_113(dropout_mask || scale || gqa, "_scaled_dot_product_attention_math", "dropout_mask, scale or enable_gqa");
+  if (dropout_mask || scale || gqa) return attention(q, k, v, mask, dropout_p, is_causal, dropout_mask, scale, gqa);
   return at::_ops::_scaled_dot_product_attention_math::call(q, k, v, mask, dropout_p, true, is_causal);
 }
 
@@ -954,15 +960,23 @@ Tensor attention_scores(const Tensor& q, const Tensor& k, OT mask, bool is_causa
   }
   return s;
 }
-Tensor scaled_dot_product_attention(const Tensor& q, const Tensor& k, const Tensor& v, OT mask, double dropout_p,
-                                    bool is_causal, optional<double> scale, bool enable_gqa) {
+// (output, the weights that multiply value); under enable_gqa key and value heads repeat to the query's, and
+// a dropout_mask, read only when dropout_p > 0, drops the weights where it is false.
+std::tuple<Tensor, Tensor> attention(const Tensor& q, const Tensor& k, const Tensor& v, OT mask, double dropout_p,
+                                     bool is_causal, OT dropout_mask, optional<double> scale, bool enable_gqa) {
   auto key = k, value = v;
   if (enable_gqa) {
     key = k.repeat_interleave(q.size(-3) / k.size(-3), -3);
     value = v.repeat_interleave(q.size(-3) / v.size(-3), -3);
   }
   auto p = at::softmax(attention_scores(q, key, mask, is_causal, scale), -1);
-  return (dropout_p > 0 ? at::dropout(p, dropout_p, true) : p).matmul(value);
+  if (dropout_p > 0)
+    p = dropout_mask ? p.masked_fill(dropout_mask->logical_not(), 0) / (1 - dropout_p) : at::dropout(p, dropout_p, true);
+  return {p.matmul(value), p};
+}
+Tensor scaled_dot_product_attention(const Tensor& q, const Tensor& k, const Tensor& v, OT mask, double dropout_p,
+                                    bool is_causal, optional<double> scale, bool enable_gqa) {
+  return std::get<0>(attention(q, k, v, mask, dropout_p, is_causal, {}, scale, enable_gqa));
 }
 std::tuple<Tensor, Tensor> _scaled_dot_product_flash_attention_for_cpu(const Tensor& q, const Tensor& k,
                                                                        const Tensor& v, double dropout_p,

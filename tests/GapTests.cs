@@ -29,6 +29,11 @@ public class GapTests
         Assert.Equal(ScorchStatus.TorchError, e.Status);
         Assert.Contains("libtorch 1.13 has no align_to_window argument", e.Message);
         Near([1, 2, 3, 0, 0, 3], Values(Operators.pad_sequence([Tensor([1, 2, 3]), Tensor([3])], true, 0, "left")));
+        var (attended, _) = Operators._scaled_dot_product_attention_math(Tensor([1, 0], 1, 1, 2), Tensor([1, 0, 0, 1], 1, 2, 2), Tensor([2, 4], 1, 2, 1), 0, 0, false, 0, 2, false);
+        Near([2.2384], Values(attended));
+        var indices = Operators._to_copy(Tensor([1, 0, 1, 0], 2, 2), ScalarType.Long, null, null, null, false, null);
+        e = Assert.Throws<ScorchException>(() => Operators._validate_sparse_coo_tensor_args(indices, Tensor([1, 2]), [2, 2], true, null));
+        Assert.Contains("the indices are not coalesced", e.Message);
     }
 
     [Fact]
