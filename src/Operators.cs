@@ -1426,9 +1426,9 @@ public static partial class Operators {
     /// <param name="dropout_state">-</param>
     /// <returns>The function returns multiple values as a tuple: (Tensor, Tensor, Tensor, Tensor, Tensor)</returns>
     public static (nint, nint, nint, nint, nint) _cudnn_rnn(nint input, nint[] weight, long weight_stride0, nint weight_buf, nint hx, nint cx, long mode, long hidden_size, long proj_size, long num_layers, bool batch_first, double dropout, bool train, bool bidirectional, long[] batch_sizes, nint dropout_state) {
-        // weight is sent with its element count before weight_stride0. batch_sizes is read for its
-        // length, so passing null throws here even though the schema marks it optional.
-        var __result = NativeMethods._cudnn_rnn(input, weight, weight.Length, weight_stride0, weight_buf, hx, cx, mode, hidden_size, proj_size, num_layers, batch_first, dropout, train, bidirectional, batch_sizes, batch_sizes.Length, dropout_state, out var __outputHandle1, out var __outputHandle2, out var __outputHandle3, out var __outputHandle4, out var __outputHandle5);
+        // weight is sent with its element count before weight_stride0. batch_sizes is optional:
+        // null is sent with length 0.
+        var __result = NativeMethods._cudnn_rnn(input, weight, weight.Length, weight_stride0, weight_buf, hx, cx, mode, hidden_size, proj_size, num_layers, batch_first, dropout, train, bidirectional, batch_sizes, batch_sizes?.Length ?? 0, dropout_state, out var __outputHandle1, out var __outputHandle2, out var __outputHandle3, out var __outputHandle4, out var __outputHandle5);
         ScorchException.ThrowIfError(__result);
         return (__outputHandle1, __outputHandle2, __outputHandle3, __outputHandle4, __outputHandle5);
     }

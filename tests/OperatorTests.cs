@@ -124,6 +124,8 @@ public class OperatorTests
         Assert.Equal(((sbyte)ScalarType.Bool, 1L), (b.Tag, b.I));
         var c = Operators.item(Operators.view_as_complex(Tensor([1, 2])));
         Assert.Equal(((sbyte)ScalarType.ComplexDouble, 1.0, 2.0), (c.Tag, c.D, c.Imag));
+        // The tagged-union scalar of namespace Scorch marshals as its 16 bytes.
+        Assert.Equal(16, System.Runtime.InteropServices.Marshal.SizeOf(Scorch.ScorchScalar.FromFloat(1.5f)));
     }
 
     [Fact]
@@ -166,5 +168,8 @@ public class OperatorTests
         e = Assert.Throws<ScorchException>(() => Operators.cudnn_convolution(a, a, [0], [1], [1], 1, false, false, false));
         Assert.Equal(ScorchStatus.TorchError, e.Status);
         Assert.Contains("Could not run 'aten::cudnn_convolution' with arguments from the 'CPU' backend", e.Message);
+        // batch_sizes is optional: null reaches the engine, which refuses the cudnn kernel.
+        e = Assert.Throws<ScorchException>(() => Operators._cudnn_rnn(a, [a], 1, 0, a, 0, 2, 3, 0, 1, false, 0, false, false, null!, 0));
+        Assert.Contains("Could not run 'aten::_cudnn_rnn' with arguments from the 'CPU' backend", e.Message);
     }
 }

@@ -18,7 +18,7 @@ public struct ScorchScalar
     [FieldOffset(8)] public byte _Bool;
     [FieldOffset(8)] public double _Double;
     [FieldOffset(8)] public long _Long;
-    [FieldOffset(8),MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)] public System.Half _Half;
+    [FieldOffset(8)] public System.Half _Half;
     [FieldOffset(8)] public float _Float;
     [FieldOffset(8)] public byte _QInt8;
 
