@@ -64,10 +64,10 @@ public static partial class Operators {
     public static IntPtr[] _histogramdd_bin_edges(IntPtr self, long[] bins, double[] range, IntPtr weight, bool density) {
         // A null range is passed with a length of 0, which stands for no range. The bins array has
         // no such guard, so a null bins throws before the native call.
-        ScorchException.ThrowIfError(NativeMethods._histogramdd_bin_edges(self, bins, bins.Length, range, range != null ? range.Length : 0, weight, density, out IntPtr introws, out long length));
+        ScorchException.ThrowIfError(NativeMethods._histogramdd_bin_edges(self, bins, bins.Length, range, range != null ? range.Length : 0, weight, density, out IntPtr handles, out long length));
         // The native side returns a block of handles and a count; ReadHandles turns these into a
         // managed array of that many tensor handles.
-        return ScorchMarshal.ReadHandles(introws, length);
+        return ScorchMarshal.ReadHandles(handles, length);
     }
 
     public static IntPtr _histogramdd_from_bin_cts(IntPtr self, long[] bins, double[] range, IntPtr weight, bool density) {
