@@ -3,7 +3,7 @@ using System;
 namespace Scorch.Bindings;
 
 /// <summary>
-/// Low-level interop — operator group. All functions delegate to the native methods and throw on native errors.
+/// Low-level interop. All functions delegate to the native methods and throw on native errors.
 /// </summary>
 public static partial class Operators {
     /// <summary>

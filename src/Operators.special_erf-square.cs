@@ -1,7 +1,7 @@
 namespace Scorch.Bindings;
 
 /// <summary>
-/// Generated static operator method wrappers.
+/// Static operator method wrappers.
 /// </summary>
 public static partial class Operators
 {
